@@ -1,0 +1,355 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Runtime.CompilerServices;
+using LogFileHelper;
+using System.Xml;
+using System.Threading;
+using System.Drawing;
+
+namespace GlobalParams
+{
+    /// <summary>
+    /// 软件所有的信息存储都采用这个类进行修改
+    /// </summary>
+    public partial class ConfigInfo
+    {
+        private static Point DefaultPoint;
+        private static Point AnchorPoint;
+        /// <summary>
+        /// 打印模板路径
+        /// </summary>
+        public static string PrinterTemplatePath
+        {
+            get
+            {
+                string _printerTemplatePath = Path.Combine(GetAppDataHulu(), "WxTempleteImage\\");
+                if (!Directory.Exists(_printerTemplatePath))
+                {
+                    Directory.CreateDirectory(_printerTemplatePath);
+                }
+                return _printerTemplatePath;
+            }
+        }
+        /// <summary>
+        /// 信息保存路径
+        /// </summary>
+        public static string DataSavePath
+        {
+            get
+            {
+                string _printerTemplatePath = Path.Combine(GetAppDataHulu(), "Date\\");
+                if (!Directory.Exists(_printerTemplatePath))
+                {
+                    Directory.CreateDirectory(_printerTemplatePath);
+                }
+                return _printerTemplatePath;
+            }
+        }
+        #region 截图位置管理
+        public static Point StartPoint
+        {
+            set
+            {
+                if (value.X != DefaultPoint.X || value.Y != DefaultPoint.Y)
+                {
+                    value = ToScreenPoint(value);
+                    if (value.X != DefaultPoint.X || value.Y != DefaultPoint.Y)
+                    {
+                        SetSetUpIni("startPoint", value.X + "|" + value.Y);
+                    }
+                    DefaultPoint = value;
+                }
+            }
+            get
+            {
+                return DefaultPoint;
+            }
+        }
+        public static Point MoneyReceivePoint
+        {
+            set
+            {
+                if (value.X != AnchorPoint.X || value.Y != AnchorPoint.Y)
+                {
+                    value = ToScreenPoint(value);
+                    if (value.X != AnchorPoint.X || value.Y != AnchorPoint.Y)
+                    {
+                        SetSetUpIni("MoneyReceivePoint", value.X + "|" + value.Y);
+                    }
+                    AnchorPoint = value;
+                }
+            }
+            get
+            {
+                return AnchorPoint;
+            }
+        }
+        #endregion
+
+        private static string LastMessage;
+        /// <summary>
+        /// 配置文件存放本地不对应的XML地址
+        /// </summary>
+        private static string PendingText;
+        private static string IniFilePath;
+        private static string LogFolderPath;
+        private static string ConfigFileName;
+        private static string ReservedText;
+        private static XmlDocument setUpDocument;
+        private static object SyncRoot=new object();
+        /// <summary>
+        /// 配置文件XML
+        /// </summary>
+        public static XmlDocument GetAllSetUpIni
+        {
+            get
+            {
+                if (setUpDocument != null)
+                {
+                    return setUpDocument;
+                }
+                bool lockTaken =false;
+                try {
+                    Monitor.Enter(SyncRoot, ref lockTaken);
+                    if (setUpDocument == null)
+                    {
+                        if (File.Exists(LastMessage))
+                        {
+                            try
+                            {
+                                setUpDocument = new XmlDocument();
+                                setUpDocument.XmlResolver = null;
+                                setUpDocument.Load(LastMessage);
+                            }
+                            catch (Exception ex)
+                            {
+                                LogError(string.Concat(LookupString(126), Process.GetCurrentProcess().Id, "加载XMl时出错！"), ex);
+                                //如果出错则读取备份的配置文件
+                                if (File.Exists(PendingText))
+                                {
+                                    try
+                                    {
+                                        File.Copy(PendingText, LastMessage, true);
+                                        setUpDocument = new XmlDocument();
+                                        setUpDocument.XmlResolver = null;
+                                        setUpDocument.Load(LastMessage);
+                                    }
+                                    catch
+                                    {
+                                        LogError(string.Concat(LookupString(126), Process.GetCurrentProcess().Id, "本地加载XML时出错！"), ex);
+                                        InitializeDocument();
+                                    }
+                                }
+                                else
+                                {
+                                    InitializeDocument();
+                                }
+                            }
+                        }
+                        else
+                        {
+                            InitializeDocument();
+                        }
+                    }
+                }
+                finally
+                {
+                    if (lockTaken)
+                    {
+                        Monitor.Exit(SyncRoot);
+                    }
+                }
+                return setUpDocument;
+            }
+        }
+        private static void InitializeDocument()
+        {
+            setUpDocument = new XmlDocument();
+            XmlNode rootNode = setUpDocument.CreateElement("root");
+            setUpDocument.AppendChild(rootNode);
+            Save(setUpDocument);
+            LogHelper.WriteLog(string.Concat(LookupString(126), Process.GetCurrentProcess().Id, "加载原始XMl成功！"));
+        }
+        /// <summary>
+        /// 设置本地配置文件节点
+        /// </summary>
+        /// <param name="nodeName">节点名称</param>
+        /// <param name="nodeValue">节点值</param>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void SetSetUpIni(string nodeName, int nodeValue)
+        {
+            SetSetUpIni(nodeName, nodeValue.ToString());
+        }
+        /// <summary>
+        /// 设置本地配置文件节点
+        /// </summary>
+        /// <param name="nodeName">节点名称</param>
+        /// <param name="nodeValue">节点值</param>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void SetSetUpIni(string nodeName, string nodeValue)
+        {
+            XmlDocument _doc = GetAllSetUpIni;
+            XmlNode node = _doc.SelectSingleNode("root/" + nodeName);
+            //如果找到节点则设置该节点值，若节点为空则创建节点
+            if (node != null)
+            {
+                node.InnerText = nodeValue;//节点值
+            }
+            else
+            {
+                XmlNode parentNode = _doc.SelectSingleNode("root");//父节点
+                node = _doc.CreateElement(nodeName);//创建子节点
+                parentNode.AppendChild(node);
+                node.InnerText = nodeValue;//节点值
+            }
+            bool _isSaveSuccess = Save(_doc);
+            LogHelper.WriteLog(string.Concat(new object[] { LookupString(126), Process.GetCurrentProcess().Id, LookupString(270), nodeValue, LookupString(298), nodeName, LookupString(312), _isSaveSuccess ? LookupString(352) : LookupString(344), LookupString(360) }));
+        }
+        /// <summary>
+        /// 获取本地配置文件节点值
+        /// </summary>
+        /// <param name="nodeName">节点名称</param>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string GetSetUpIni(string nodeName)
+        {
+            XmlNode node=GetSetUpNode(nodeName);
+            if (node!=null)
+            {
+                return node.InnerText;
+            }
+            return "";
+        }
+        /// <summary>
+        /// 获取本地配置文件节点值
+        /// </summary>
+        /// <param name="nodeName">节点名称</param>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string GetSetUpIni2(string nodeName)
+        {
+            XmlNode node = GetSetUpNode(nodeName);
+            if (node != null)
+            {
+                return node.InnerText;
+            }
+            return null;
+        }
+        /// <summary>
+        /// 获取节点
+        /// </summary>
+        /// <param name="nodeName"></param>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static XmlNode GetSetUpNode(string nodeName)
+        {
+            if (string.IsNullOrEmpty(nodeName))
+            {
+                return null;
+            }
+            XmlDocument _doc = GetAllSetUpIni;
+            XmlNode node = _doc.SelectSingleNode("root/" + nodeName);
+            if (node == null) return null;
+            else
+            {
+                return node;
+            }
+        }
+        /// <summary>
+        /// 设置本地配置文件支付方式节点信息
+        /// </summary>
+        /// <param name="nodeName">节点名称</param>
+        /// <param name="nodeValue">节点值</param>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void SetSetUpPayWay(string nodeName, string nodeValue,string payName, string fileName= "葫芦到账")
+        {
+            XmlDocument _doc = GetAllSetUpIni;
+            XmlNode root = _doc.SelectSingleNode("root");
+            XmlNode parentNode = _doc.SelectSingleNode("root/paywayset");//父节点
+            if (parentNode == null)
+            {
+                parentNode = _doc.CreateElement("paywayset");
+                root.AppendChild(parentNode);
+            }
+            XmlNode node = parentNode.SelectSingleNode(nodeName);
+            if (node == null)
+            {
+                node = _doc.CreateElement(nodeName);//创建子节点
+                parentNode.AppendChild(node);
+            }
+            ((XmlElement)node).SetAttribute("orderfiledName", fileName);
+            ((XmlElement)node).SetAttribute(LookupString(446), payName);
+            node.InnerText = nodeValue;//节点值
+            bool _isSaveSuccess = Save(_doc);
+            LogHelper.WriteLog(string.Concat(new object[] { LookupString(126), Process.GetCurrentProcess().Id, LookupString(458), payName, LookupString(298), nodeName, LookupString(312), _isSaveSuccess ? LookupString(352) : LookupString(344), LookupString(360) }));
+        }
+        /// <summary>
+        /// 保存文件
+        /// </summary>
+        /// <param name="_doc"></param>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static bool Save(XmlDocument _doc)
+        {
+            bool _isSaveSuccess = false;
+            if (!IsSave)
+            {
+                return _isSaveSuccess;
+            }
+            bool lockTaken = false;
+            try
+            {
+                Monitor.Enter(SecondarySyncRoot, ref lockTaken);
+                try
+                {
+                    _doc.Save(LastMessage);
+                    _isSaveSuccess = true;
+                }
+                catch (Exception ex)
+                {
+                    LogError(string.Concat(LookupString(126), Process.GetCurrentProcess().Id, "保存本地XML出错！"), ex);
+                }
+                try
+                {
+                    using (FileStream fs = new FileStream(PendingText, System.IO.FileMode.Create, FileAccess.Write, FileShare.Write))
+                    {
+                        _doc.Save(fs);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    LogError(string.Concat(LookupString(126), Process.GetCurrentProcess().Id, "保存XMl出错！"), ex);
+                }
+            } finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(SecondarySyncRoot);
+                }
+            }
+            return _isSaveSuccess;
+        }
+        /// <summary>
+        /// 是否允许保存
+        /// </summary>
+        public static bool IsSave = false;
+        private static object SecondarySyncRoot = new object();
+        /// <summary>
+        /// 根据节点名称获取支付方式节点
+        /// </summary>
+        /// <param name="nodeName"></param>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static XmlNode GetSetUpPayWay(string nodeName)
+        {
+            XmlDocument _doc = GetAllSetUpIni;
+            XmlNode node = _doc.SelectSingleNode("root/paywayset/" + nodeName);
+            if (node == null) return null;
+            else
+            {
+                return node;
+            }
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace GlobalParams
+{
+    public partial class GlobalStatic
+    {
+    }
+
+}

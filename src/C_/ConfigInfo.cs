@@ -29,7 +29,7 @@ namespace GlobalParams
                 GlobalStatic.ShiftTemplate = "营业员:{shiftname}";
                 GlobalStatic.KeyBoardDebug = false;
                 GlobalStatic.IsPayEnable = true;
-                GlobalStatic.M_ScanCodeKey_Map = new M_ScanCodeKey_Map(
+                GlobalStatic.EnableReciveScanCodeKeyMap = new M_ScanCodeKey_Map(
                     new M_HotKey(Keys.Control | Keys.Alt, "C"),
                     new M_HotKey(Keys.Control | Keys.Alt, "D"));
 

@@ -13,7 +13,7 @@ namespace GlobalParams
 
         static EncryptApp()
         {
-            sKey = "cmcxmysyyzy";
+            sKey = "cmcxmysyyzy".Substring(0, 8);
         }
 
        /// <summary>

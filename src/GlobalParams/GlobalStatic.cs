@@ -59,7 +59,7 @@ namespace GlobalParams
          [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetHotKeyCode(M_HotKey _hotKey)
         {
-            return (int)_hotKey.Key + ","+(int)_hotKey.Modifier;
+            return (int)_hotKey.Key + ","+(int)_hotKey.KeyModifier;
         }
         //收款快捷键
         public static M_HotKey KeysReceiveMoeny

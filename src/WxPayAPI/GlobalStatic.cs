@@ -140,7 +140,7 @@ namespace GlobalParams
                 }
                 if (GlobalStatic._CloseFormAutoTime != value)
                 {
-                    SaveSetupIni("WindowSuccessTime", value.ToString());
+                    SaveSetupIni("CloseFormAutoTime", value.ToString());
                     GlobalStatic._CloseFormAutoTime = value;
                 }
             }
@@ -308,7 +308,7 @@ namespace GlobalParams
             {
                 if ((object)GlobalStatic._PrinterEncodeing != (object)value)
                 {
-                    SaveSetupIni("PrinterEncodeing", value.BodyName ?? "");
+                    SaveSetupIni("PrinterEncodeing2", value.BodyName ?? "");
                 }
                 GlobalStatic._PrinterEncodeing = value;
             }
@@ -441,7 +441,7 @@ namespace GlobalParams
             {
                 if (GlobalStatic._OCRMillSecond != value)
                 {
-                    SetConfigValue("OCRMillSecond", value);
+                    SetConfigValue("OCRTimeOut", value);
                     GlobalStatic._OCRMillSecond = value;
                 }
             }

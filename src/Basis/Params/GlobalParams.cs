@@ -85,11 +85,11 @@ namespace GlobalParams
         public static string SuspendProcessName
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return HJUTS1sJy; }
+            get { return reservedText5; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                HJUTS1sJy = value;
+                reservedText5 = value;
             }
         }
         #endregion
@@ -213,7 +213,7 @@ namespace GlobalParams
                 if (value == _FocusSoftPath)
                     return;
 
-                SaveSetupIni("FocusSoftPath", value);
+                SaveSetupIni("FocusPosionPath", value);
                 _FocusSoftPath = value;
 
             }
@@ -624,7 +624,7 @@ namespace GlobalParams
             {
                 if (string.IsNullOrWhiteSpace(reservedText6))
                 {
-                    reservedText6 = (RlVAKL347.Split(':'))[0];
+                    reservedText6 = (_AppStartFile.Split(':'))[0];
                 }
                 return reservedText6;
             }

@@ -16,36 +16,6 @@ namespace GlobalParams
     {
         private static Point DefaultPoint;
         private static Point AnchorPoint;
-        /// <summary>
-        /// 打印模板路径
-        /// </summary>
-        public static string PrinterTemplatePath
-        {
-            get
-            {
-                string _printerTemplatePath = Path.Combine(GetAppDataHulu(), "WxTempleteImage\\");
-                if (!Directory.Exists(_printerTemplatePath))
-                {
-                    Directory.CreateDirectory(_printerTemplatePath);
-                }
-                return _printerTemplatePath;
-            }
-        }
-        /// <summary>
-        /// 信息保存路径
-        /// </summary>
-        public static string DataSavePath
-        {
-            get
-            {
-                string _printerTemplatePath = Path.Combine(GetAppDataHulu(), "Date\\");
-                if (!Directory.Exists(_printerTemplatePath))
-                {
-                    Directory.CreateDirectory(_printerTemplatePath);
-                }
-                return _printerTemplatePath;
-            }
-        }
         #region 截图位置管理
         public static Point StartPoint
         {
@@ -279,7 +249,7 @@ namespace GlobalParams
                 parentNode.AppendChild(node);
             }
             ((XmlElement)node).SetAttribute("orderfiledName", fileName);
-            ((XmlElement)node).SetAttribute(LookupString(446), payName);
+            ((XmlElement)node).SetAttribute((string)LookupString(446), payName);
             node.InnerText = nodeValue;//节点值
             bool _isSaveSuccess = Save(_doc);
             LogHelper.WriteLog(string.Concat(new object[] { LookupString(126), Process.GetCurrentProcess().Id, LookupString(458), payName, LookupString(298), nodeName, LookupString(312), _isSaveSuccess ? LookupString(352) : LookupString(344), LookupString(360) }));

@@ -20,7 +20,7 @@ namespace GlobalParams
 
         #region 忽略版本
 
-        protected internal static string _IgnoreVersion;
+        protected internal static string _IgnoreVersion = "";
         public static string IgnoreVersion
         {
             get
@@ -80,7 +80,7 @@ namespace GlobalParams
         /// <summary>
         /// App Data 文件夹路径
         /// </summary>
-        private static string appDataPath;
+        private static string appDataPath = string.Empty;
         /// <summary>
         /// App Data 文件夹路径
         /// </summary>
@@ -103,7 +103,7 @@ namespace GlobalParams
             }
         }
 
-        private static string appLocationHookCache;
+        private static string appLocationHookCache = "";
         public static string AppLocationhook
         {
             get
@@ -162,7 +162,7 @@ namespace GlobalParams
             }
         }
 
-        private static bool isFirstLogin = false;
+        private static bool isFirstLogin = true;
         /// <summary>
         ///第一次登录 
         /// </summary>
@@ -200,7 +200,7 @@ namespace GlobalParams
         /// <summary>
         /// 代理服务器端口
         /// </summary>
-        protected internal static int _ProxyPort;
+        protected internal static int _ProxyPort = 9600;
         public static int ProxyPort
         {
 
@@ -258,7 +258,7 @@ namespace GlobalParams
             }
         }
 
-        protected internal static string _UserName;
+        protected internal static string _UserName = "";
         /// <summary>
         /// 当前登录名
         /// </summary>
@@ -279,7 +279,7 @@ namespace GlobalParams
             }
         }
 
-        protected internal static string _UserPwd;
+        protected internal static string _UserPwd = "";
         /// <summary>
         /// 登录密码
         /// </summary>
@@ -307,7 +307,7 @@ namespace GlobalParams
             }
         }
 
-        protected internal static string _LoginInfo;
+        protected internal static string _LoginInfo = "";
         /// <summary>
         /// 登录说明
         /// </summary>
@@ -396,7 +396,7 @@ namespace GlobalParams
             }
         }
 
-        private static M_People currentUser;
+        private static M_People currentUser = new M_People();
 
         /// <summary>
         /// 当前用户
@@ -468,7 +468,7 @@ namespace GlobalParams
             }
         }
 
-        protected internal static int _ScanCodeTimeOut;
+        protected internal static int _ScanCodeTimeOut = 50;
         /// <summary>
         /// 输入条码扫描事件的超时检测
         /// 判断当前输入是扫描枪还是键盘,单位毫秒
@@ -515,7 +515,7 @@ namespace GlobalParams
         /// <summary>
         /// 串口扫码的串口名称
         /// </summary>
-        protected internal static string _SerialPortScanCodeName;
+        protected internal static string _SerialPortScanCodeName = (string)GetResourceString(12764);
         /// <summary>
         /// 扫码后默认 自动支付
         /// </summary>
@@ -586,7 +586,7 @@ namespace GlobalParams
         /// 是否开机自动启动
         /// </summary>
         protected internal static bool _IsAutoRun;
-        protected internal static bool _IsProtectProcess;
+        protected internal static bool _IsProtectProcess = true;
         /// <summary>
         /// 悬浮窗口放缩界别
         /// </summary>
@@ -611,7 +611,7 @@ namespace GlobalParams
         /// <summary>
         /// 支付宝播报
         /// </summary>
-        protected internal static int _SoundAlipay;
+        protected internal static int _SoundAlipay = 1;
         /// <summary>
         /// 微信播报
         /// </summary>
@@ -632,7 +632,7 @@ namespace GlobalParams
         /// <summary>
         /// 自动关闭支付窗口时间
         /// </summary>
-        protected internal static decimal _CloseFormAutoTime;
+        protected internal static decimal _CloseFormAutoTime = 1;
 
         #endregion
 
@@ -645,15 +645,15 @@ namespace GlobalParams
         /// <summary>
         /// 并口 打印机端口号
         /// </summary>
-        protected internal static string _LPTNumber;
+        protected internal static string _LPTNumber = "";
         /// <summary>
         /// 打印机网络端口号
         /// </summary>
-        protected internal static int _PrinterPort;
+        protected internal static int _PrinterPort = 9100;
         /// <summary>
         /// 打印机IP(如果是本地打印机可以为空)
         /// </summary>
-        protected internal static string _PrinterIP;
+        protected internal static string _PrinterIP = "";
         /// <summary>
         /// 启用收款小票打印
         /// </summary>
@@ -661,7 +661,7 @@ namespace GlobalParams
         /// <summary>
         /// 收款成功后打印时间的秒数
         /// </summary>
-        protected internal static int _PayPrinterTime;
+        protected internal static int _PayPrinterTime = 1;
         /// <summary>
         /// 启用退款成功后单据打印
         /// </summary>
@@ -669,11 +669,11 @@ namespace GlobalParams
         /// <summary>
         /// 退款打印等待秒数  
         /// </summary>
-        protected internal static int _RefundPrinterTime;
+        protected internal static int _RefundPrinterTime = 1;
         /// <summary>
         /// 打印编码
         /// </summary>
-        protected internal static Encoding _PrinterEncodeing;
+        protected internal static Encoding _PrinterEncodeing = (Encoding)ConfigInfo.ToEncoding(GetResourceString(4052));
         /// <summary>
         /// 是否启用支付界面外打印按钮
         /// </summary>
@@ -705,7 +705,7 @@ namespace GlobalParams
         /// <summary>
         /// OCR识别控件识别的时间间隔
         /// </summary>
-        protected internal static int _OCRMillSecond;
+        protected internal static int _OCRMillSecond = 1000;
 
         #endregion
 
@@ -714,15 +714,15 @@ namespace GlobalParams
         /// <summary>
         /// 金额屏幕检测接收的时间阀值
         /// </summary>
-        protected internal static int _LedSerialPortTimeOut;
+        protected internal static int _LedSerialPortTimeOut = 20;
         /// <summary>
         /// LED金额识别的返回数据
         /// </summary>
-        protected internal static string _LedSerialPortMoney;
+        protected internal static string _LedSerialPortMoney = "";
         /// <summary>
         /// 金额串口监听的截取规则
         /// </summary>
-        protected internal static string _SerailMoitorSRegex;
+        protected internal static string _SerailMoitorSRegex = (string)GetResourceString(12776);
         #endregion
 
         #region UI窗口识别
@@ -736,46 +736,46 @@ namespace GlobalParams
 
         protected internal static Rectangle _FormControlRectangleNew;
 
-        protected internal static string _FormControlClassNameNew;
+        protected internal static string _FormControlClassNameNew = "";
 
         protected internal static Rectangle _FormControlPatrentRectangleNew;
 
-        protected internal static string _FormControlParentClassNameNew;
+        protected internal static string _FormControlParentClassNameNew = "";
 
-        protected internal static string _FormControlParentTextNew;
+        protected internal static string _FormControlParentTextNew = "";
 
         /// <summary>
         /// 窗口类名完整匹配
         /// </summary>
-        protected internal static string _FormclassName;
+        protected internal static string _FormclassName = "";
         /// <summary>
         /// 窗口位置绝对坐标(左,上,右,下)；
         /// </summary>
-        protected internal static string _FormLoaction;
+        protected internal static string _FormLoaction = "";
         /// <summary>
         /// 窗口显示的标题
         /// </summary>
-        protected internal static string _FormText;
+        protected internal static string _FormText = "";
         /// <summary>
         /// 窗口控件所在的子类编号
         /// </summary>
-        protected internal static string _FormCindex;
+        protected internal static string _FormCindex = "";
         /// <summary>
         /// 左坐标允许的误差范围
         /// </summary>
-        protected internal static int _FormErrorRange;
+        protected internal static int _FormErrorRange = 20;
         /// <summary>
         /// 上坐标允许的误差范围
         /// </summary>
-        protected internal static int _FormErrorRangeVertical;
+        protected internal static int _FormErrorRangeVertical = 20;
         /// <summary>
         /// 窗口的状态
         /// </summary>
-        protected internal static string _FormWindowDisplay;
+        protected internal static string _FormWindowDisplay = "";
         /// <summary>
         /// 尝试读取窗口控件的 次数
         /// </summary>
-        protected internal static int _FormTimeRead;
+        protected internal static int _FormTimeRead = 1000;
         #endregion
 
         #region 对账模式
@@ -783,19 +783,19 @@ namespace GlobalParams
         /// <summary>
         /// 对账模式 通用 捕获的元素编号
         /// </summary>
-        protected internal static List<M_ClearTable> _ClearTablesTongyong;
+        protected internal static List<M_ClearTable> _ClearTablesTongyong = new List<M_ClearTable>();
         /// <summary>
         /// 对账模式 支付宝 捕获的元素编号
         /// </summary>
-        protected internal static List<M_ClearTable> _ClearTableZhifubao;
+        protected internal static List<M_ClearTable> _ClearTableZhifubao = new List<M_ClearTable>();
         /// <summary>
         /// 对账模式 微信 捕获的元素编号
         /// </summary>
-        protected internal static List<M_ClearTable> _ClearTableWeChat;
+        protected internal static List<M_ClearTable> _ClearTableWeChat = new List<M_ClearTable>();
         /// <summary>
         /// 对账模式 云闪付 要捕获的数据元素编号列表
         /// </summary>
-        protected internal static List<M_ClearTable> _ClearTableYunshanfu;
+        protected internal static List<M_ClearTable> _ClearTableYunshanfu = new List<M_ClearTable>();
 
         #endregion
 
@@ -805,19 +805,19 @@ namespace GlobalParams
         /// <summary>
         /// 虚拟串口云闪付的输入串口
         /// </summary>
-        protected internal static string _VirtualPortNameIn;
+        protected internal static string _VirtualPortNameIn = "";
         /// <summary>
         /// 虚拟串口通信的波特率【输入】
         /// </summary>
-        protected internal static int _VirtualPortBaurateIn;
+        protected internal static int _VirtualPortBaurateIn = 9600;
         /// <summary>
         /// 虚拟串口通信的输出串口名,虚拟串口的另外一端
         /// </summary>
-        protected internal static string _VirtualPortNameOut;
+        protected internal static string _VirtualPortNameOut = "";
         /// <summary>
         /// 虚拟串口通信的波特率【输出】
         /// </summary>
-        protected internal static int _VirtualPortBaurateOut;
+        protected internal static int _VirtualPortBaurateOut = 9600;
         #endregion
 
         #region 对账调试
@@ -834,7 +834,7 @@ namespace GlobalParams
         /// <summary>
         /// 终端机注册号
         /// </summary>
-        protected internal static string _RegisterCode;
+        protected internal static string _RegisterCode = "";
 
         #endregion
 
@@ -844,30 +844,30 @@ namespace GlobalParams
         /// <summary>
         /// 自动输入支付码的延迟时间
         /// </summary>
-        protected internal static int _Paid_sendkey_timeout;
+        protected internal static int _Paid_sendkey_timeout = 100;
         #endregion
 
         /// <summary>
         /// 键盘扫码的界别
         /// </summary>
-        protected internal static string _KeyBoardScanJiaqiangRegex;
+        protected internal static string _KeyBoardScanJiaqiangRegex = "";
 
         protected internal static M_KeyBoardType _KeyBoardType;
 
         #endregion
 
-        private static string reservedText1, reservedText2;
-        private static string reservedText3, reservedText4;
+        private static string reservedText1 = "", reservedText2 = "";
+        private static string reservedText3 = "", reservedText4 = "";
 
-        public static string _formateTime;//格式有变化时间：用来日志后期定位处理
+        public static string _formateTime = (string)GetResourceString(12840);//格式有变化时间：用来日志后期定位处理
         #region 查询小票设置
         private static M_TicketSet payTicketSetCache, refundMoneySetCache, ticketJiaojiebanSetCache;
 
-        protected internal static string _CodeReturnRegex;
+        protected internal static string _CodeReturnRegex = (string)GetResourceString(12882);
         #endregion
 
         #region 启动服务器网址
-        protected internal static string _URLHost;
+        protected internal static string _URLHost = (string)GetResourceString(12916);
         #endregion
 
 
@@ -875,7 +875,7 @@ namespace GlobalParams
         /// <summary>
         /// 程序更新完成后自动升级
         /// </summary>
-        protected internal static bool _IsUpdateNext;
+        protected internal static bool _IsUpdateNext = true;
         #endregion
 
 
@@ -894,16 +894,16 @@ namespace GlobalParams
         protected internal static bool _KeyBoardDebug;
 
         #region 上次登录信息
-        protected internal static string _LastLoginRoleID;
-        protected internal static string _LastLoginRoleName;
-        protected internal static string _LastLoginShopNo;
-        protected internal static string _LastLoginShopName;
+        protected internal static string _LastLoginRoleID = "";
+        protected internal static string _LastLoginRoleName = "";
+        protected internal static string _LastLoginShopNo = "";
+        protected internal static string _LastLoginShopName = "";
         #endregion
 
         #region 自助传单打印配置
         protected internal static int _TransPrinterEnable;
-        protected internal static string _TransPrinterIPOrCom;//链接地址
-        protected internal static int _TransBaurateOrPort;//网口/波特率
+        protected internal static string _TransPrinterIPOrCom = "";//链接地址
+        protected internal static int _TransBaurateOrPort = 9600;//网口/波特率
         #endregion
 
 
@@ -912,7 +912,7 @@ namespace GlobalParams
         /// 需要识别扩大的区域
         /// </summary>
         /// <value>扩大像素点</value>
-        protected internal static int _FormReginzeMoneyExt;
+        protected internal static int _FormReginzeMoneyExt = 1;
         #endregion
 
 
@@ -926,8 +926,8 @@ namespace GlobalParams
 
 
         #region 对账模式付款
-        protected internal static bool _isPayEnable;    //当前付款单是否被禁用
-        private static bool isPayEnd;
+        protected internal static bool _isPayEnable = true;    //当前付款单是否被禁用
+        private static bool isPayEnd = true;
         #endregion
 
 
@@ -948,7 +948,7 @@ namespace GlobalParams
         /// <summary>
         /// 忽略条码截取的规则
         /// </summary>
-        protected internal static string _IgnoreScanCodeRegex;
+        protected internal static string _IgnoreScanCodeRegex = "";
 
         #region 延迟启动配置
         /// <summary>
@@ -958,45 +958,45 @@ namespace GlobalParams
         /// <summary>
         /// 开机启动 延迟捕获程序名称
         /// </summary>
-        protected internal static string _DelayedStartName;
+        protected internal static string _DelayedStartName = "";
         /// <summary>
         /// 收银 开机启动 延迟启动时间
         /// 单位分钟
         /// </summary>
-        protected internal static int _DelayedStartTime;
+        protected internal static int _DelayedStartTime = 2;
         #endregion
 
         #region 焦点跳动控制
         /// <summary>
         /// 保存定位区图片的位置
         /// </summary>
-        protected static System.Drawing.Rectangle? _FocusPosition;
+        protected internal static System.Drawing.Rectangle? _FocusPosition;
 
         protected internal static bool _IsSavePicture;
         /// <summary>
         /// 目标截图识别的程序 安装路径
         /// </summary>
-        protected internal static string _FocusSoftPath;
+        protected internal static string _FocusSoftPath = "";
         /// <summary>
         /// 在做屏幕识别是捕获当前的窗口对象属性
         /// 以记录，便于准确查找当前窗口控件
         /// </summary>
-        protected internal static string _FocusWindowClassInfo;
+        protected internal static string _FocusWindowClassInfo = "";
         #endregion
 
         #region 新单据
-        private static List<M_Goods> goods;
+        private static List<M_Goods> goods = new List<M_Goods>();
         #endregion
 
         #region 焦点区控制配置
         /// <summary>
         /// 获取弹窗 模式
         /// </summary>
-        protected internal static bool _IsNoFocusMode;
+        protected internal static bool _IsNoFocusMode = true;
         /// <summary>
         /// 是否开启关闭跳动
         /// </summary>
-        protected internal static bool _FocusPosionClose;
+        protected internal static bool _FocusPosionClose = true;
         /// <summary>
         /// 是否打印url地址
         /// </summary>
@@ -1011,24 +1011,24 @@ namespace GlobalParams
         /// 58或者80
         /// 小票机器的宽度
         /// </value>
-        protected internal static int _PrinterWidth;
+        protected internal static int _PrinterWidth = 57;
         #endregion
 
-        public static DateTime LastUpdateTime;
+        public static DateTime LastUpdateTime = (DateTime)GetCurrentDateTime();
 
         #region 定位参数
         /// <summary>
         /// 是否启用手动输入码值
         /// </summary>
-        protected internal static bool _ManuallyEnterPayCode;
+        protected internal static bool _ManuallyEnterPayCode = true;
         /// <summary>
         /// 位置信息存储文件名
         /// </summary>
-        protected internal static string _LocationPosFilePath;
+        protected internal static string _LocationPosFilePath = "";
         /// <summary>
         /// 定位区是否开启调试
         /// </summary>
-        protected internal static bool _LocationDebug;
+        protected internal static bool _LocationDebug = true;
         /// <summary>
         /// 定位区左
         /// </summary>
@@ -1064,11 +1064,11 @@ namespace GlobalParams
         /// <summary>
         /// 全局热键
         /// </summary>
-        public static List<M_HotKey> listPageHotKey;
+        public static List<M_HotKey> listPageHotKey = new List<M_HotKey>();
         /// <summary>
         /// 当前界别热键
         /// </summary>
-        public static List<M_HotKey> listHotKey;
+        public static List<M_HotKey> listHotKey = new List<M_HotKey>();
 
         public static List<M_GoodManage> TmpGoodsList = new List<M_Model.M_GoodManage>();
         /// <summary>

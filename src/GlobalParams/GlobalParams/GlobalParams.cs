@@ -75,7 +75,7 @@ namespace GlobalParams
             {
                 if (GlobalStatic._CodeReturnRegex != value)
                 {
-                    XmlAppSettingHelper.AppSettingModify("codereturnregex", value);
+                    XmlAppSettingHelper.AppSettingModify("CodeReturnRegex", value);
                 }
                 GlobalStatic._CodeReturnRegex = value;
             }
@@ -347,7 +347,7 @@ namespace GlobalParams
             {
                 if (value != _IsChengyi6)
                 {
-                    XmlAppSettingHelper.AppSettingModify("IsChengyi6", value ? "true" : "false");
+                    XmlAppSettingHelper.AppSettingModify("IsTalletia6", value ? "true" : "false");
                     _IsChengyi6 = value;
                 }
             }

@@ -11,7 +11,7 @@ namespace GlobalParams
     /// </summary>
     public partial class ConfigInfo
     {
-        public static void SetSetUpIni(string nodeName, int nodeValue)
+        public static void SetSetUpIniChar(string nodeName, int nodeValue)
         {
             XmlDocument xmldoc = new XmlDocument();
             xmldoc.Load(ConfigInfo.DataSavePath);
@@ -36,7 +36,7 @@ namespace GlobalParams
         }
 
 
-        public static char GetSetUpIni(string nodeName)
+        public static char GetSetUpIniChar(string nodeName)
         {
             XmlDocument xmldoc = new XmlDocument();
             xmldoc.Load(ConfigInfo.DataSavePath);

@@ -29,7 +29,10 @@ namespace GlobalParams
                 case KeyModifiers.Alt:
                     return Keys.Alt;
                 case KeyModifiers.Ctrl:
+                case KeyModifiers.Controls:
                     return Keys.Control;
+                case KeyModifiers.Shift:
+                    return Keys.Shift;
                 case KeyModifiers.CtrlShift:
                     return Keys.Shift | Keys.Control;
                 case KeyModifiers.CtrlAlt:

@@ -16,8 +16,8 @@ namespace GlobalParams
             PendingText = (string)CombinePath(GetLegacyDirectory(), LookupString(900));
             string backupFirstPath = (string)CombinePath(GetBackupDirectory(), LookupString(876));
             string backupSecondPath = (string)CombinePath(GetBackupDirectory(), LookupString(900));
-            string targetFirstPath = (string)CombinePath(GetAppDataWelbeno(), LookupString(876));
-            string targetSecondPath = (string)CombinePath(GetAppDataWelbeno(), LookupString(900));
+            string targetFirstPath = (string)CombinePath(GetAppDataHulu(), LookupString(876));
+            string targetSecondPath = (string)CombinePath(GetAppDataHulu(), LookupString(900));
 
             try
             {
@@ -53,7 +53,7 @@ namespace GlobalParams
             PendingText = targetSecondPath;
             SetFirstLaunch(!FileExists(LastMessage));
 
-            AnchorPoint = ToPoint(CommonLogsPath.initalConfigParam(CommonLogsPath.CpuIDXor32, (string)LookupString(88)));
+            AnchorPoint = ParsePoint(CommonLogsPath.initalConfigParam(CommonLogsPath.CpuIDXor32, (string)LookupString(88)));
             Point anchorScreenPoint = ToScreenPoint(AnchorPoint);
             if (anchorScreenPoint.X != AnchorPoint.X || anchorScreenPoint.Y != AnchorPoint.Y)
             {
@@ -61,7 +61,7 @@ namespace GlobalParams
                 AnchorPoint = anchorScreenPoint;
             }
 
-            DefaultPoint = ToPoint(CommonLogsPath.initalConfigParam(CommonLogsPath.CpuIDXor32, (string)LookupString(58)));
+            DefaultPoint = ParsePoint(CommonLogsPath.initalConfigParam(CommonLogsPath.CpuIDXor32, (string)LookupString(58)));
             Point defaultScreenPoint = ToScreenPoint(DefaultPoint);
             if (defaultScreenPoint.X != DefaultPoint.X || defaultScreenPoint.Y != DefaultPoint.Y)
             {
@@ -344,19 +344,17 @@ namespace GlobalParams
             {
                 SaveSetUpIni(LookupString(3700), "");
             }
-            GlobalStatic._IgnoreVersion = "";
+            GlobalStatic._IgnoreVersion = ignoreVersion ?? "";
 
-            GlobalStatic._FormControlRectangleNew = ToRectangle(CommonLogsPath.initalConfigParam(CommonLogsPath.CpuIDXor32, "FormControlRectangleNew"));
+            GlobalStatic._FormControlRectangleNew = ParseRectangle(CommonLogsPath.initalConfigParam(CommonLogsPath.CpuIDXor32, "FormControlRectangleNew"));
             GlobalStatic._FormControlClassNameNew = CommonLogsPath.initalConfigParam(CommonLogsPath.CpuIDXor32, "FormControlClassNameNew");
-            GlobalStatic._FormControlPatrentRectangleNew = ToRectangle(CommonLogsPath.initalConfigParam(CommonLogsPath.CpuIDXor32, "FormControlPatrentRectangleNew"));
+            GlobalStatic._FormControlPatrentRectangleNew = ParseRectangle(CommonLogsPath.initalConfigParam(CommonLogsPath.CpuIDXor32, "FormControlPatrentRectangleNew"));
             GlobalStatic._FormControlParentClassNameNew = CommonLogsPath.initalConfigParam(CommonLogsPath.CpuIDXor32, "FormControlParentClassNameNew");
             GlobalStatic._FormControlParentTextNew = CommonLogsPath.initalConfigParam(CommonLogsPath.CpuIDXor32, "FormControlParentTextNew");
-            GlobalStatic._FormControlPosionNew = ToPoint(CommonLogsPath.initalConfigParam(CommonLogsPath.CpuIDXor32, "FormControlPosionNew"));
+            GlobalStatic._FormControlPosionNew = ParsePoint(CommonLogsPath.initalConfigParam(CommonLogsPath.CpuIDXor32, "FormControlPosionNew"));
 
             InitExtraParamsA();
             InitExtraParamsB();
-            InitExtraParamsC();
-            InitExtraParamsD();
 
             GlobalStatic._PrinterEncodeing = (Encoding)ToEncoding(LookupString(4052));
             try
@@ -417,7 +415,7 @@ namespace GlobalParams
             {
                 SaveSetUpIni("ImageOCRDisturb", default(DisturbImage).ToString());
             }
-            GlobalStatic._ImageOCRDisturb = ToDisturbImage(imageOCRDisturb);
+            GlobalStatic._ImageOCRDisturb = FindDisturbImage(imageOCRDisturb);
 
             string colorMoneyOCR = (string)ReadSetUpIni("ColorMoney_OCR");
             if (colorMoneyOCR == null)
@@ -432,7 +430,7 @@ namespace GlobalParams
                 isTalletia6 = (string)LookupString(990);
                 SaveSetUpIni("IsTalletia6", isTalletia6);
             }
-            GlobalStatic._IsTalletia6 = ToBool(isTalletia6, LookupString(990));
+            GlobalStatic._IsChengyi6 = ToBool(isTalletia6, LookupString(990));
 
             string boolSettingA = CommonLogsPath.initalConfigParam(CommonLogsPath.CpuIDXor32, (string)LookupString(4542));
             if (string.IsNullOrEmpty(boolSettingA))
@@ -612,7 +610,7 @@ namespace GlobalParams
                 SaveSetUpIni("enableReciveScanCode", enableReciveScanCode);
             }
             GlobalStatic._enableReciveScanCode = ToBool(enableReciveScanCode, LookupString(990));
-            GlobalStatic._ReciveScanCodeKeyMap = (M_ScanCodeKey_Map)CreateScanCodeKeyMap();
+            GlobalStatic._ReciveScanCodeKeyMap = (M_ScanCodeKey_Map)GetM_ScanCodeKey_Map();
         }
     }
 }

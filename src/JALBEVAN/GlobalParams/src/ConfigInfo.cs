@@ -14,15 +14,11 @@ namespace GlobalParams
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ConfigInfo()
         {
-            RunStartupSequence();
-            r2FgMJL0grnetuoboL7(this);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         static ConfigInfo()
         {
-            RunMaintenance();
-            RunStartupSequence();
             DefaultPoint = new Point(0, 0);
             AnchorPoint = default(Point);
             PendingText = "";
@@ -34,7 +30,7 @@ namespace GlobalParams
             IniFilePath = (string)LookupString(6128);
             LogFolderPath = (string)LookupString(6270);
             ConfigFileName = (string)LookupString(6414);
-            DPCx2ETOR = (string)LookupString(6554);
+            ReservedText = (string)LookupString(6554);
         }
 
         #region 恢复默认设置
@@ -46,63 +42,63 @@ namespace GlobalParams
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void SaveDefault()
         {
-            P7xuLZW8ywJQ19BYLBm("");
-            SMgnigWCYHMVpIT3oYl("");
-            Lk1QmLWZBoMPjNs5jDB("");
-            axoFQKWyQWjMg3SltKj(false);
-            CbYjZoWFWQw40nt3fPZ(false);
-            l0WmpxWcsHvij71WEqJ(true);
-            jQxa5YW431cehpWTV6w(false);
-            HVgyqhWN2Mg3fl4YsMc(true);
-            kPqKIaWHD79kkVOupe7(300);
-            ri84iMWPl6tdpmWAjaj(false);
-            t70V4IWfoK3UFkZbq1f("");
+            GlobalStatic.UserName = "";
+            GlobalStatic.UserPwd = "";
+            GlobalStatic.LoginInfo = "";
+            GlobalStatic.IsRecordPWD = false;
+            GlobalStatic.IsAutoLogin = false;
+            GlobalStatic.ScanCodeAutoMoneyPage = true;
+            GlobalStatic.ReceiveMoneyPageScanCodeAutoReceive = false;
+            GlobalStatic.EnableUsbScanCode = true;
+            GlobalStatic.ScanCodeTimeOut = 300;
+            GlobalStatic.EnableInspireScanCode = false;
+            GlobalStatic.SerialPortScanCodeName = "";
 
             // 默认快捷键
-            ACgCn7WuJH20D5aNuAI(new M_HotKey());
-            BoYIQuW6FIZMkkxl9yv(new M_HotKey());
-            b8sydmW06LI71F8QHoH(new M_HotKey());
+            GlobalStatic.KeysReceiveMoeny = new M_HotKey();
+            GlobalStatic.KeysOrderDetail = new M_HotKey();
+            GlobalStatic.KeyJiaojieban = new M_HotKey();
 
             M_HotKey tabKey = new M_HotKey();
-            k1F8ulWYJkOBrKJTalq(tabKey, Keys.Tab);
-            aQoOfXWJxSZWxnb39fD(tabKey);
+            GlobalStatic.SetHotKeyKey(tabKey, Keys.Tab);
+            GlobalStatic.KeyHideShowKeyBoard = tabKey;
 
-            Ifkb6NWahGmKOkq3nS0(new M_HotKey());
-            k1lZYvWDFm15JpE1dSu(new M_HotKey());
+            GlobalStatic.KeyLockPort = new M_HotKey();
+            GlobalStatic.KeyOpenTool = new M_HotKey();
 
             M_HotKey escapeKey = new M_HotKey();
-            k1F8ulWYJkOBrKJTalq(escapeKey, Keys.Escape);
-            BFp7KXWe9K7crs62bDG(escapeKey);
+            GlobalStatic.SetHotKeyKey(escapeKey, Keys.Escape);
+            GlobalStatic.KeyNumberTwo = escapeKey;
 
             M_HotKey returnKey = new M_HotKey();
-            k1F8ulWYJkOBrKJTalq(returnKey, Keys.Return);
-            diSKCOWGLmXaiFDi4pZ(returnKey);
+            GlobalStatic.SetHotKeyKey(returnKey, Keys.Return);
+            GlobalStatic.KeyDetailPort = returnKey;
 
-            t2XbocWQmBbHgwIUUox(new M_HotKey());
-            bdP4b9WOAtphmI1Pr6a(new M_HotKey());
-            T5lW6dWztJmA7menRuI(new M_HotKey());
+            GlobalStatic.KeyReFundPage = new M_HotKey();
+            GlobalStatic.KeySumPage = new M_HotKey();
+            GlobalStatic.KeyCloseForm = new M_HotKey();
 
-            RmkL8GL37TO8Kk6TVRO(true);
-            B8WO4SLWkZumCqXbUwT(2);
-            zcvsAfLL41GwXBjqlF1(true);
-            NE9A48LiagA8P4RGSpq(0);
-            X3YK7fLS9oT1PDcI4Bb(true);
-            CepJnDLqVcqytCYGRYT(default(M_PrinterType));
-            BQgnIGLl1cyLgcaL7GI(LookupString(5720));
-            TDOxvrL2BIHLpftQ3rn(9600);
-            iQrBuLLKbVie3tKkj0p("");
-            jT2ZUJLVfOx9JmvEfjp(1);
-            XT69RuLpSr3NVDySeNp(true);
-            OrH6SoL7LlMZ5QKwEMZ(1);
-            lUJKyILb4B8jmyUSYu3(2m);
-            FctTOrLsE4u3sgLXGyW(sWbcEjWk0DqUxel7iLS(LookupString(4052)));
-            f4QJ2jLvHlLFaVEWlSE(true);
-            uQdwUQLdAJ1OvnZrL0T(default(M_RecoginzeMoneyType));
-            Y5pN7hLkE3VHUikoWpU(0);
-            mIHM84LIk5rG7LHnttf(0);
-            L71UuVLEfp1mUokQceN(10);
-            L8fsywLAGtTDiVaJGVO(10);
-            oV4WiNLU0oFQ8b0WlST(1000);
+            GlobalStatic.IsProtectProcess = true;
+            GlobalStatic.IsXuanfuSizeType = 2;
+            GlobalStatic.IsStartVoliceService = true;
+            GlobalStatic.SoundType = 0;
+            GlobalStatic.ReceiveSuccessAutoClose = true;
+            GlobalStatic.PrinterType = default(M_PrinterType);
+            GlobalStatic.LPTNumber = (string)LookupString(5720);
+            GlobalStatic.PrinterPort = 9600;
+            GlobalStatic.PrinterIP = "";
+            GlobalStatic.PayPrinterTime = 1;
+            GlobalStatic.RefundPrinterEnable = true;
+            GlobalStatic.RefundPrinterTime = 1;
+            GlobalStatic.CloseFormAutoTime = 2m;
+            GlobalStatic.PrinterEncodeing = (System.Text.Encoding)ToEncoding(LookupString(4052));
+            GlobalStatic.IsPayWayBill = true;
+            GlobalStatic.CurrentMoneyRec = default(M_RecoginzeMoneyType);
+            GlobalStatic.OCRX = 0;
+            GlobalStatic.OCRY = 0;
+            GlobalStatic.OCRWidth = 10;
+            GlobalStatic.OCRHeight = 10;
+            GlobalStatic.OCRMillSecond = 1000;
             SetLedSerialPortMoney("");
 
             // 窗体设置
@@ -135,7 +131,7 @@ namespace GlobalParams
             SetShiftTemplate("");
             SetKeyBoardDebug(false);
             SetIsPayEnable(true);
-            hyIre2WUaud5fxB4v6r(false);
+            GlobalStatic.EnableReciveScanCode = false;
         }
 
         #endregion 恢复默认设置
@@ -304,8 +300,8 @@ namespace GlobalParams
             if (node != null)
             {
                 // 加载选择组合
-                SetScanCodeKeyEnable(holder, ResolveHotKeyFromChar(node.Attributes[(string)LookupString(6094)].InnerText));
-                SetScanCodeKeyDisable(holder, ResolveHotKeyFromChar(node.Attributes[(string)LookupString(6110)].InnerText));
+                SetScanCodeKeyEnable(holder, GetHotKeyFromChar(node.Attributes[(string)LookupString(6094)].InnerText));
+                SetScanCodeKeyDisable(holder, GetHotKeyFromChar(node.Attributes[(string)LookupString(6110)].InnerText));
             }
             return holder;
         }
@@ -408,6 +404,351 @@ namespace GlobalParams
         internal static void ExitLock(object lockObject)
         {
             System.Threading.Monitor.Exit(lockObject);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetLegacyDirectory()
+        {
+            return GlobalStatic.AppStartPath;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetBackupDirectory()
+        {
+            return GlobalStatic.AppData;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void SetFirstLaunch(bool value)
+        {
+            GlobalStatic.IsFirstLogin = value;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void SetConfigString(string key, string value)
+        {
+            SetSetUpIni(key, value);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void SaveSetUpIniNumber(object key, int value)
+        {
+            SetSetUpIni((string)key, value);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object ReadSetUpIni(object key)
+        {
+            return GetSetUpIni2((string)key);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static int ReadIntParam(object key, int defaultValue)
+        {
+            return Exetension.ToIntGlobal(GetSetUpIni((string)key), defaultValue);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object ReadHotKey(object key)
+        {
+            M_HotKey hotKey = new M_HotKey();
+            string[] values = GetSetUpIni((string)key).Split(',');
+            if (values.Length == 2)
+            {
+                GlobalStatic.SetHotKeyKey(hotKey, (Keys)ToInt(values[0]));
+                GlobalStatic.SetHotKeyModifier(hotKey, (KeyModifiers)ToInt(values[1]));
+            }
+            return hotKey;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static bool ToBool(object text, object trueText)
+        {
+            string value = ((string)NormalizeText(text)).ToLower();
+            if (value == "true" || value == "是")
+            {
+                value = (string)LookupString(990);
+            }
+            else if (value == "false" || value == "否")
+            {
+                value = (string)LookupString(1066);
+            }
+            return value == (string)trueText;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static int ToInt(object text)
+        {
+            return Exetension.ToIntGlobal((string)text);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object ToText(object value)
+        {
+            return value.ToString();
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object NormalizeText(object text)
+        {
+            return text == null ? "" : ((string)text).Trim();
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static bool TextEquals(object first, object second)
+        {
+            return (string)first == (string)second;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object ToEncoding(object name)
+        {
+            return System.Text.Encoding.GetEncoding((string)name);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void ApplyCodeReturnRegex(object regex)
+        {
+            GlobalStatic._CodeReturnRegex = (string)regex;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void ApplyBoolSettingA(bool value)
+        {
+            GlobalStatic.NeverUpdate = value;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void ApplyBoolSettingB(bool value)
+        {
+            GlobalStatic.LogHttpPostRaw = value;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void ApplyBoolSettingC(bool value)
+        {
+            GlobalStatic.HideHuluWatingPngs = value;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void ApplyTextSettingA(object text)
+        {
+            GlobalStatic._IgnoreScanCodeRegex = (string)text;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void ApplyTextSettingB(object text)
+        {
+            GlobalStatic.SuspendProcessName = (string)text;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void SetIntervalMilliseconds(int value)
+        {
+            GlobalStatic.HttpWebRequestTimeout = value;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static int GetIntervalMilliseconds()
+        {
+            return GlobalStatic.HttpWebRequestTimeout;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void InitExtraParamsA()
+        {
+            GlobalStatic._FocusWindowClassInfo = CommonLogsPath.initalConfigParam(CommonLogsPath.CpuIDXor32, "FocusWindowClassInfo");
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void InitExtraParamsB()
+        {
+            string[] values = CommonLogsPath.initalConfigParam(CommonLogsPath.CpuIDXor32, (string)LookupString(12602)).Split(',');
+            if (values.Length == 4)
+            {
+                GlobalStatic._FocusPosition = new Rectangle(ToInt(values[0]), ToInt(values[1]), ToInt(values[2]), ToInt(values[3]));
+            }
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static Keys GetHotKeyRealModifier(object hotKey)
+        {
+            return ((M_HotKey)hotKey).RealKeyModifier;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static Keys GetHotKeyKey(object hotKey)
+        {
+            return ((M_HotKey)hotKey).Key;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetScanCodeKeyEnable(object map)
+        {
+            return ((M_ScanCodeKey_Map)map).Enable;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetScanCodeKeyDisable(object map)
+        {
+            return ((M_ScanCodeKey_Map)map).Disable;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void SetScanCodeKeyEnable(object map, object hotKey)
+        {
+            ((M_ScanCodeKey_Map)map).Enable = (M_HotKey)hotKey;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void SetScanCodeKeyDisable(object map, object hotKey)
+        {
+            ((M_ScanCodeKey_Map)map).Disable = (M_HotKey)hotKey;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void SetLedSerialPortMoney(object value)
+        {
+            GlobalStatic.LedSerialPortMoney = (string)value;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void SetFormClassName(object value)
+        {
+            GlobalStatic._FormclassName = (string)value;
+            SaveSetUpIni(LookupString(2678), value);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void SetFormLocation(object value)
+        {
+            GlobalStatic._FormLoaction = (string)value;
+            SaveSetUpIni("FormLoaction", value);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void SetFormText(object value)
+        {
+            GlobalStatic._FormText = (string)value;
+            SaveSetUpIni("FormText", value);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void SetFormCIndex(object value)
+        {
+            GlobalStatic._FormCindex = (string)value;
+            SaveSetUpIni("FormCindex", value);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void SetFormErrorRange(int value)
+        {
+            GlobalStatic._FormErrorRange = value;
+            SaveSetUpIniNumber("FormErrorRange", value);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void SetFormErrorRangeVertical(int value)
+        {
+            GlobalStatic._FormErrorRangeVertical = value;
+            SaveSetUpIniNumber("FormErrorRangeVertical", value);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void SetFormWindowDisplay(object value)
+        {
+            GlobalStatic._FormWindowDisplay = (string)value;
+            SaveSetUpIni("FormWindowDisplay", value);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void SetFormTimeRead(int value)
+        {
+            GlobalStatic._FormTimeRead = value;
+            SaveSetUpIniNumber("FormTimeRead", value);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void SetVirtualPortNameIn(object value)
+        {
+            GlobalStatic._VirtualPortNameIn = (string)value;
+            SaveSetUpIni("VirtualPortNameIn", value);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void SetVirtualPortBaudRateIn(int value)
+        {
+            GlobalStatic._VirtualPortBaurateIn = value;
+            SaveSetUpIniNumber("VirtualPortBaurateIn", value);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void SetVirtualPortNameOut(object value)
+        {
+            GlobalStatic._VirtualPortNameOut = (string)value;
+            SaveSetUpIni("VirtualPortNameOut", value);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void SetVirtualPortBaudRateOut(int value)
+        {
+            GlobalStatic._VirtualPortBaurateOut = value;
+            SaveSetUpIniNumber("VirtualPortBaurateOut", value);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void SetReceiveMoneyVisible(bool value)
+        {
+            GlobalStatic._ReceiveMoenyVisable = value;
+            SaveSetUpIni("ReceiveMoenyVisable", value ? LookupString(990) : LookupString(1066));
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void SetPaidSendKeyTimeout(int value)
+        {
+            GlobalStatic.Paid_sendkey_timeout = value;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void SetKeyBoardScanJiaqiangRegex(object value)
+        {
+            GlobalStatic.KeyBoardScanJiaqiangRegex = (string)value;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void SetKeyBoardType(M_KeyBoardType value)
+        {
+            GlobalStatic.KeyBoardType = value;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void SetRefundMoneyTemplate(object value)
+        {
+            GlobalStatic.RefundMoneyTemplate = (string)value;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void SetPaySuccessTemplate(object value)
+        {
+            GlobalStatic.PaySuccessTemplate = (string)value;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void SetShiftTemplate(object value)
+        {
+            GlobalStatic.ShiftTemplate = (string)value;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void SetKeyBoardDebug(bool value)
+        {
+            GlobalStatic.KeyBoardDebug = value;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void SetIsPayEnable(bool value)
+        {
+            GlobalStatic.IsPayEnable = value;
         }
 
         #endregion 辅助方法

@@ -55,7 +55,7 @@ namespace GlobalParams
         private static Point ParsePoint(string value)
         {
             Point point = Point.Empty;
-            string[] values = value.Split(new string[] { "-" }, StringSplitOptions.RemoveEmptyEntries);
+            string[] values = value.Split(new string[] { "-", "|" }, StringSplitOptions.RemoveEmptyEntries);
             if (values.Length > 1)
             {
                 point = new Point();
@@ -108,10 +108,10 @@ namespace GlobalParams
             XmlDocument xDoc = GetAllSetUpIni;
 
             // 获取到根节点
-            XmlNode nodeCollects = xDoc.SelectSingleNode("TaskCase");
+            XmlNode nodeCollects = xDoc.SelectSingleNode("root");
 
             // 拿到节点
-            XmlNode newCollect = xDoc.SelectSingleNode("Collects/" + nodeName);
+            XmlNode newCollect = xDoc.SelectSingleNode("root/" + nodeName);
 
             // 如果节点不存在，然新建一个
             if (newCollect == null)
@@ -239,7 +239,7 @@ namespace GlobalParams
                 else
                 {
                     KeyEventArgs k = new KeyEventArgs(key);
-                    hotKeys.AddKey(k.KeyCode);
+                    hotKeys.AddKey(k.Modifiers);
                 }
             }
             return hotKeys;

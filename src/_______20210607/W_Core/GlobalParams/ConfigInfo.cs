@@ -64,9 +64,9 @@ namespace GlobalParams
         {
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
-            if (File.Exists(Application.StartupPath + @"/" + GlobalStaticConfigInfo._SetUpXmlPath))
+            if (File.Exists(LastMessage))
             {
-                xmlDoc.Load(Application.StartupPath + @"/" + GlobalStaticConfigInfo._SetUpXmlPath);
+                xmlDoc.Load(LastMessage);
             }
             return xmlDoc;
         }

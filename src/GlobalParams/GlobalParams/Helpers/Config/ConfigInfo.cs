@@ -16,11 +16,11 @@ namespace GlobalParams
 
         public static string DataSavePath
         {
-            get { return GlobalStatic.AppStartPath + "\\ConfigData.xml"; }
+            get { return Path.Combine(GlobalStatic.AppStartPath, "ConfigData.xml"); }
         }
         public static string PrinterTemplatePath
         {
-            get { return GlobalStatic.AppStartPath + "\\printer.tpl"; }
+            get { return Path.Combine(GlobalStatic.AppStartPath, "printer.tpl"); }
         }
 
   

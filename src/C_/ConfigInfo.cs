@@ -21,7 +21,7 @@ namespace GlobalParams
 
                 //***********************键盘参数
 
-                GlobalStatic.KeyBoardScanJiaqiangRegex = @"*#5!*(\d*)%(\d*)%(\d*)%(\d*)#";
+                GlobalStatic.KeyBoardScanJiaqiangRegex = @"\*#5!\*(\d*)%(\d*)%(\d*)%(\d*)#";
                 GlobalStatic.KeyBoardType = M_KeyBoardType.USB;
                 //***************************界面参数
                 GlobalStatic.RefundMoneyTemplate = "退款{money}元";

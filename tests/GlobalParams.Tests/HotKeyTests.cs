@@ -66,6 +66,8 @@ namespace GlobalParams.Tests
             Assert.Equal("131072+65", Exetension.GetHotKeyCode(hotKey));
             Assert.Equal("Control+A", HotKeyMethod.GetHotKeyCode(hotKey));
             Assert.Equal(Keys.Control, hotKey.GetRealKeyModifier());
+            Assert.Equal(Keys.Control | Keys.Shift, "Control+Shift+A".ConvertHotKey().RealKeyModifier);
+            Assert.Equal(KeyModifiers.CtrlShift, "Control+Shift+A".ConvertHotKey().KeyModifier);
             Assert.Equal(Keys.Return, "Enter".ConvertHotKey().Key);
             Assert.Equal("F9", "F9".ConvertHotKey().GetHotKeyChar());
             Assert.Equal("", "".ConvertHotKey().GetHotKeyChar());

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using GlobalParams;
 using M_Model;
 using M_Model.other;
@@ -41,6 +42,29 @@ namespace GlobalParams.Tests
             Assert.Equal("@供应商,@金额,@重量", ConfigInfo.CombinSelectedValue());
             Assert.Equal('B', ConfigInfo.GetSetUpIniChar("Mode"));
             Assert.Equal('0', ConfigInfo.GetSetUpIniChar("Other"));
+        }
+
+        [Fact]
+        public void ReceiptSettingsAreAddedToConfigDataWithoutTheirNodes()
+        {
+            StartWithShippedConfigData();
+            File.WriteAllText(ConfigInfo.DataSavePath, "<configer />");
+
+            Task<string> empty = Task.Run(() =>
+            {
+                string message;
+                string before = ConfigInfo.GetPayTicketIni().OverContent + ConfigInfo.CombinSelectedValue() + ConfigInfo.GetSetUpIniChar("Mode");
+                ConfigInfo.SetPayTicketIni("谢谢惠顾", new E_PayTicketLimit { PayForName = "一号店" }, out message);
+                ConfigInfo.SetPayTicketSetItems(new[] { new M_PayTicketSetItem { Name = "金额", Checked = true } });
+                ConfigInfo.SetSetUpIniChar("Mode", 'B');
+                return before;
+            });
+
+            Assert.True(empty.Wait(TimeSpan.FromSeconds(10)));
+            Assert.Equal("0", empty.Result);
+            Assert.Equal("一号店", ConfigInfo.GetPayTicketIni().PrinterShopName);
+            Assert.Equal("SMS_AMOUNT", ConfigInfo.CombinSelectedItem());
+            Assert.Equal('B', ConfigInfo.GetSetUpIniChar("Mode"));
         }
 
         [Fact]

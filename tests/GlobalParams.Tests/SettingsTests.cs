@@ -7,6 +7,8 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using GlobalParams;
@@ -149,6 +151,23 @@ namespace GlobalParams.Tests
         }
 
         [Fact]
+        public void SecondReaderGetsTheWholeSetUpFileWhileTheStartStillLoadsIt()
+        {
+            string root = Host.Start(Host.NewRoot());
+            GlobalStatic.ProxyIP = "proxy.local";
+            string large = new StringBuilder().Insert(0, "<a/>", 1000000).ToString();
+            File.WriteAllText(Host.SetupFile(root), File.ReadAllText(Host.SetupFile(root)).Replace("</root>", "<Pad>" + large + "</Pad></root>"));
+
+            Thread start = new Thread(() => Host.Start(root));
+            start.Start();
+            Thread.Sleep(200);
+            string read = ConfigInfo.GetSetUpIni("ProxyIP");
+            start.Join();
+
+            Assert.Equal("proxy.local", read);
+        }
+
+        [Fact]
         public void FileOfAnOlderVersionInTheProgramFolderIsMovedIntoTheDataFolder()
         {
             string root = Host.NewRoot();
@@ -247,7 +266,7 @@ namespace GlobalParams.Tests
             Assert.False(GlobalStatic.IsRecordPWD);
             Assert.Equal(2m, GlobalStatic.CloseFormAutoTime);
             Assert.Equal(M_KeyBoardType.Scan, GlobalStatic.KeyBoardType);
-            Assert.Equal(@"*#5!*(\d*)%(\d*)%(\d*)%(\d*)#", GlobalStatic.KeyBoardScanJiaqiangRegex);
+            Assert.Equal("12", Regex.Match("*#5!*12%3%4%5#", GlobalStatic.KeyBoardScanJiaqiangRegex).Groups[1].Value);
             Assert.Equal(10, GlobalStatic.OCRWidth);
             Assert.Empty(GlobalStatic.ClearTablesTongyong);
         }
@@ -263,6 +282,7 @@ namespace GlobalParams.Tests
 
             Assert.Equal(500, GlobalStatic.Paid_sendkey_timeout);
             Assert.Equal(M_KeyBoardType.USB, GlobalStatic.KeyBoardType);
+            Assert.Equal("5", Regex.Match("*#5!*12%3%4%5#", GlobalStatic.KeyBoardScanJiaqiangRegex).Groups[4].Value);
             Assert.Equal("Control, Alt+C", GlobalStatic.EnableReciveScanCodeKeyMap.Enable.GetHotKeyChar());
             Assert.Equal("Control, Alt+D", GlobalStatic.EnableReciveScanCodeKeyMap.Disable.GetHotKeyChar());
         }

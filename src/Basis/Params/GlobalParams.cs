@@ -609,7 +609,7 @@ namespace GlobalParams
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                if (imageFileCounter > 999) imageFileCounter = 0;
+                if (imageFileCounter >= 999) imageFileCounter = 0;
                 return (string)CombinePaths(AppLogImagePath, DateTime.Now.ToString((string)GetResourceString(12698)) + (++imageFileCounter).ToString().PadLeft(3, '0') + GetResourceString(12734));
             }
         }

@@ -88,9 +88,10 @@ namespace GlobalParams
                         {
                             try
                             {
-                                setUpDocument = new XmlDocument();
-                                setUpDocument.XmlResolver = null;
-                                setUpDocument.Load(LastMessage);
+                                XmlDocument document = new XmlDocument();
+                                document.XmlResolver = null;
+                                document.Load(LastMessage);
+                                setUpDocument = document;
                             }
                             catch (Exception ex)
                             {
@@ -101,9 +102,10 @@ namespace GlobalParams
                                     try
                                     {
                                         File.Copy(PendingText, LastMessage, true);
-                                        setUpDocument = new XmlDocument();
-                                        setUpDocument.XmlResolver = null;
-                                        setUpDocument.Load(LastMessage);
+                                        XmlDocument document = new XmlDocument();
+                                        document.XmlResolver = null;
+                                        document.Load(LastMessage);
+                                        setUpDocument = document;
                                     }
                                     catch
                                     {
@@ -135,9 +137,10 @@ namespace GlobalParams
         }
         private static void InitializeDocument()
         {
-            setUpDocument = new XmlDocument();
-            XmlNode rootNode = setUpDocument.CreateElement("root");
-            setUpDocument.AppendChild(rootNode);
+            XmlDocument document = new XmlDocument();
+            XmlNode rootNode = document.CreateElement("root");
+            document.AppendChild(rootNode);
+            setUpDocument = document;
             Save(setUpDocument);
             LogHelper.WriteLog(string.Concat(LookupString(126), Process.GetCurrentProcess().Id, "加载原始XMl成功！"));
         }

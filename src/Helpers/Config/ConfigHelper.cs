@@ -19,7 +19,7 @@ namespace GlobalParams
             XmlNode xn = xmldoc.SelectSingleNode("/configer/SetUpIni");
             while (xn == null)
             {
-                xn = xmldoc.SelectSingleNode("/configer/SetUpIni");
+                xn = xmldoc.DocumentElement.AppendChild(xmldoc.CreateElement("SetUpIni"));
             }
 
             //set values
@@ -44,7 +44,7 @@ namespace GlobalParams
             XmlNode xn = xmldoc.SelectSingleNode("/configer/SetUpIni");
             while (xn == null)
             {
-                xn = xmldoc.SelectSingleNode("/configer/SetUpIni");
+                xn = xmldoc.DocumentElement.AppendChild(xmldoc.CreateElement("SetUpIni"));
             }
 
             XmlNode _XmlNode_nodeName = xn.SelectSingleNode(nodeName);

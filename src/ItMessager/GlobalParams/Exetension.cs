@@ -138,8 +138,7 @@ namespace GlobalParams
                 }
                 else
                 {
-                    re.RealKeyModifier = _key;
-                    re.KeyModifier = _key.GetKeyModifier();
+                    re.AddKey(new M_HotKey { KeyModifier = _key.GetKeyModifier() }.GetRealKeyModifier());
                 }
             }
             return re;
@@ -200,7 +199,7 @@ namespace GlobalParams
             foreach (int _key in Enum.GetValues(typeof(M_Model.KeyModifiers)))
             {
                 s = Enum.GetName(typeof(M_Model.KeyModifiers), _key).ToUpper();
-                if (s == _txt)
+                if (s == _txt.ToUpper())
                 {
                     return (M_Model.KeyModifiers)_key;
                 }

@@ -58,7 +58,7 @@ namespace GlobalParams
             XmlNode xn = xmldoc.SelectSingleNode("/configer/PayTicketIni");
             while (xn == null)
             {
-                xn = xmldoc.SelectSingleNode("/configer/PayTicketIni");
+                xn = xmldoc.DocumentElement.AppendChild(xmldoc.CreateElement("PayTicketIni"));
             }
 
             //set values
@@ -90,7 +90,7 @@ namespace GlobalParams
             XmlNode xn = xmldoc.SelectSingleNode("/configer/PayTicketIni");
             while (xn == null)
             {
-                xn = xmldoc.SelectSingleNode("/configer/PayTicketIni");
+                xn = xmldoc.DocumentElement.AppendChild(xmldoc.CreateElement("PayTicketIni"));
             }
 
             XmlNode _XmlNode_OverContent = xn.SelectSingleNode("OverContent");
@@ -115,7 +115,7 @@ namespace GlobalParams
             XmlNode xn = xmldoc.SelectSingleNode("/configer/PayTicketSet");
             while (xn == null)
             {
-                xn = xmldoc.SelectSingleNode("/configer/PayTicketSet");
+                xn = xmldoc.DocumentElement.AppendChild(xmldoc.CreateElement("PayTicketSet"));
             }
 
             //先清除记录
@@ -142,7 +142,7 @@ namespace GlobalParams
             XmlNode xn = xmldoc.SelectSingleNode("/configer/PayTicketSet");
             while (xn == null)
             {
-                xn = xmldoc.SelectSingleNode("/configer/PayTicketSet");
+                xn = xmldoc.DocumentElement.AppendChild(xmldoc.CreateElement("PayTicketSet"));
             }
 
             XmlNodeList xnl = xn.ChildNodes;

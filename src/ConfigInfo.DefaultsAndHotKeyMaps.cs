@@ -319,7 +319,7 @@ namespace GlobalParams
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object LookupString(int index)
         {
-            return Strings.ResourceLookup.VCiWtkPNiJ(index);
+            return Strings.ResourceLookup.GetString(index);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -176,8 +176,8 @@ namespace GlobalParams
             string t;
             if (d == null || string.IsNullOrWhiteSpace(d.ToString())) return System.Windows.Forms.Keys.None;
             d = d.ToString().ToUpper().Trim();
-            if ((string)d == Strings.ResourceLookup.VCiWtkPNiJ(6770).ToUpper())
-                d = Strings.ResourceLookup.VCiWtkPNiJ(6784);
+            if ((string)d == Strings.ResourceLookup.GetString(6770).ToUpper())
+                d = Strings.ResourceLookup.GetString(6784);
             foreach (System.Windows.Forms.Keys _key in Enum.GetValues(typeof(System.Windows.Forms.Keys)))
             {
                 t = _key.ToString().ToUpper().Trim();

@@ -107,11 +107,11 @@ namespace GlobalParams
             {
                 if (value == null && _FocusPosition != null)
                 {
-                    ConfigInfo.SetSetUpIni(Strings.ResourceLookup.VCiWtkPNiJ(12602), "");
+                    ConfigInfo.SetSetUpIni(Strings.ResourceLookup.GetString(12602), "");
                 }
                 else if (value == null)
                 {
-                    ConfigInfo.SetSetUpIni(Strings.ResourceLookup.VCiWtkPNiJ(12602), "");
+                    ConfigInfo.SetSetUpIni(Strings.ResourceLookup.GetString(12602), "");
                 }
                 else
                 {
@@ -120,7 +120,7 @@ namespace GlobalParams
                         _FocusPosition = new System.Drawing.Rectangle();
                     System.Drawing.Rectangle _ore = _FocusPosition.Value;
                     if (_re.X != _ore.X || _re.Y != _ore.Y || _re.Width != _ore.Width || _re.Height != _ore.Height)
-                        ConfigInfo.SetSetUpIni(Strings.ResourceLookup.VCiWtkPNiJ(12602), "" + _re.X + "," + _re.Y + "," + _re.Width + "," + _re.Height);
+                        ConfigInfo.SetSetUpIni(Strings.ResourceLookup.GetString(12602), "" + _re.X + "," + _re.Y + "," + _re.Width + "," + _re.Height);
                 }
                 _FocusPosition = value;
 

@@ -129,7 +129,7 @@ namespace GlobalParams
 
         internal static object GetResourceString(int id)
         {
-            return Strings.ResourceLookup.VCiWtkPNiJ(id);
+            return Strings.ResourceLookup.GetString(id);
         }
 
         internal static void SaveSetupIni(object key, object value)

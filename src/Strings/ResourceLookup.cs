@@ -115,7 +115,7 @@ namespace Strings
             { 12916, "" }
         };
 
-        public static string VCiWtkPNiJ(int id)
+        public static string GetString(int id)
         {
             return Table[id];
         }

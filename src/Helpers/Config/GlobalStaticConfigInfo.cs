@@ -5,8 +5,8 @@ namespace GlobalParams
     /// </summary>
     public static class GlobalStaticConfigInfo
     {
-        public static readonly string SESSION_ACCOUNTNAME = Strings.ResourceLookup.VCiWtkPNiJ(838);
-        public static readonly string SESSION_ACCOUNTPASSWORD = Strings.ResourceLookup.VCiWtkPNiJ(858);
+        public static readonly string SESSION_ACCOUNTNAME = Strings.ResourceLookup.GetString(838);
+        public static readonly string SESSION_ACCOUNTPASSWORD = Strings.ResourceLookup.GetString(858);
 
         /// <summary>
         /// 支付方式节点

@@ -19,17 +19,17 @@ namespace GlobalParams
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         static ConfigInfo()
         {
-            DefaultPoint = new Point(0, 0);
-            AnchorPoint = default(Point);
-            PendingText = "";
-            LastMessage = "";
+            _StartPoint = new Point(0, 0);
+            _MoneyReceivePoint = default(Point);
+            SetUpBackupPath = "";
+            SetUpFilePath = "";
             setUpDocument = null;
             SyncRoot = new object();
             IsSave = true;
             SecondarySyncRoot = new object();
-            IniFilePath = (string)LookupString(6128);
-            LogFolderPath = (string)LookupString(6270);
-            ConfigFileName = (string)LookupString(6414);
+            _UrlSunFlower = (string)LookupString(6128);
+            _UrlSerialPortMointort = (string)LookupString(6270);
+            _UrlVirtualPort = (string)LookupString(6414);
             ReservedText = (string)LookupString(6554);
         }
 

@@ -12,8 +12,8 @@ namespace GlobalParams
         public static void InitalParm()
         {
             //参数设置
-            LastMessage = (string)CombinePath(GetLegacyDirectory(), LookupString(876));
-            PendingText = (string)CombinePath(GetLegacyDirectory(), LookupString(900));
+            SetUpFilePath = (string)CombinePath(GetLegacyDirectory(), LookupString(876));
+            SetUpBackupPath = (string)CombinePath(GetLegacyDirectory(), LookupString(900));
             string backupFirstPath = (string)CombinePath(GetBackupDirectory(), LookupString(876));
             string backupSecondPath = (string)CombinePath(GetBackupDirectory(), LookupString(900));
             string targetFirstPath = (string)CombinePath(GetAppDataHulu(), LookupString(876));
@@ -21,13 +21,13 @@ namespace GlobalParams
 
             try
             {
-                if (FileExists(LastMessage) && !FileExists(targetFirstPath))
+                if (FileExists(SetUpFilePath) && !FileExists(targetFirstPath))
                 {
-                    CopyFile(LastMessage, targetFirstPath, true);
+                    CopyFile(SetUpFilePath, targetFirstPath, true);
                 }
-                if (FileExists(PendingText) && !FileExists(targetSecondPath))
+                if (FileExists(SetUpBackupPath) && !FileExists(targetSecondPath))
                 {
-                    CopyFile(PendingText, targetSecondPath, true);
+                    CopyFile(SetUpBackupPath, targetSecondPath, true);
                 }
             }
             catch
@@ -49,24 +49,24 @@ namespace GlobalParams
             {
             }
 
-            LastMessage = targetFirstPath;
-            PendingText = targetSecondPath;
-            SetFirstLaunch(!FileExists(LastMessage));
+            SetUpFilePath = targetFirstPath;
+            SetUpBackupPath = targetSecondPath;
+            SetFirstLaunch(!FileExists(SetUpFilePath));
 
-            AnchorPoint = ParsePoint(CommonLogsPath.initalConfigParam(CommonLogsPath.CpuIDXor32, (string)LookupString(88)));
-            Point anchorScreenPoint = ToScreenPoint(AnchorPoint);
-            if (anchorScreenPoint.X != AnchorPoint.X || anchorScreenPoint.Y != AnchorPoint.Y)
+            _MoneyReceivePoint = ParsePoint(CommonLogsPath.initalConfigParam(CommonLogsPath.CpuIDXor32, (string)LookupString(88)));
+            Point moneyReceiveScreenPoint = ToScreenPoint(_MoneyReceivePoint);
+            if (moneyReceiveScreenPoint.X != _MoneyReceivePoint.X || moneyReceiveScreenPoint.Y != _MoneyReceivePoint.Y)
             {
-                SaveSetUpIni(LookupString(88), ConcatText(anchorScreenPoint.X, LookupString(82), anchorScreenPoint.Y));
-                AnchorPoint = anchorScreenPoint;
+                SaveSetUpIni(LookupString(88), ConcatText(moneyReceiveScreenPoint.X, LookupString(82), moneyReceiveScreenPoint.Y));
+                _MoneyReceivePoint = moneyReceiveScreenPoint;
             }
 
-            DefaultPoint = ParsePoint(CommonLogsPath.initalConfigParam(CommonLogsPath.CpuIDXor32, (string)LookupString(58)));
-            Point defaultScreenPoint = ToScreenPoint(DefaultPoint);
-            if (defaultScreenPoint.X != DefaultPoint.X || defaultScreenPoint.Y != DefaultPoint.Y)
+            _StartPoint = ParsePoint(CommonLogsPath.initalConfigParam(CommonLogsPath.CpuIDXor32, (string)LookupString(58)));
+            Point startScreenPoint = ToScreenPoint(_StartPoint);
+            if (startScreenPoint.X != _StartPoint.X || startScreenPoint.Y != _StartPoint.Y)
             {
-                SaveSetUpIni(LookupString(58), ConcatText(defaultScreenPoint.X, LookupString(82), defaultScreenPoint.Y));
-                DefaultPoint = defaultScreenPoint;
+                SaveSetUpIni(LookupString(58), ConcatText(startScreenPoint.X, LookupString(82), startScreenPoint.Y));
+                _StartPoint = startScreenPoint;
             }
 
             GlobalStatic._ProxyIP = CommonLogsPath.initalConfigParam(CommonLogsPath.CpuIDXor32, (string)LookupString(924));

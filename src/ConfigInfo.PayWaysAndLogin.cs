@@ -64,9 +64,9 @@ namespace GlobalParams
         {
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
-            if (File.Exists(LastMessage))
+            if (File.Exists(SetUpFilePath))
             {
-                xmlDoc.Load(LastMessage);
+                xmlDoc.Load(SetUpFilePath);
             }
             return xmlDoc;
         }

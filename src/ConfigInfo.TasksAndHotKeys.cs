@@ -69,11 +69,11 @@ namespace GlobalParams
         {
             get
             {
-                return IniFilePath;
+                return _UrlSunFlower;
             }
             set
             {
-                IniFilePath = value;
+                _UrlSunFlower = value;
             }
         }
 
@@ -81,11 +81,11 @@ namespace GlobalParams
         {
             get
             {
-                return LogFolderPath;
+                return _UrlSerialPortMointort;
             }
             set
             {
-                LogFolderPath = value;
+                _UrlSerialPortMointort = value;
             }
         }
 
@@ -93,11 +93,11 @@ namespace GlobalParams
         {
             get
             {
-                return ConfigFileName;
+                return _UrlVirtualPort;
             }
             set
             {
-                ConfigFileName = value;
+                _UrlVirtualPort = value;
             }
         }
 

@@ -14,57 +14,57 @@ namespace GlobalParams
     /// </summary>
     public partial class ConfigInfo
     {
-        private static Point DefaultPoint;
-        private static Point AnchorPoint;
+        private static Point _StartPoint;
+        private static Point _MoneyReceivePoint;
         #region 截图位置管理
         public static Point StartPoint
         {
             set
             {
-                if (value.X != DefaultPoint.X || value.Y != DefaultPoint.Y)
+                if (value.X != _StartPoint.X || value.Y != _StartPoint.Y)
                 {
                     value = ToScreenPoint(value);
-                    if (value.X != DefaultPoint.X || value.Y != DefaultPoint.Y)
+                    if (value.X != _StartPoint.X || value.Y != _StartPoint.Y)
                     {
                         SetSetUpIni("startPoint", value.X + "|" + value.Y);
                     }
-                    DefaultPoint = value;
+                    _StartPoint = value;
                 }
             }
             get
             {
-                return DefaultPoint;
+                return _StartPoint;
             }
         }
         public static Point MoneyReceivePoint
         {
             set
             {
-                if (value.X != AnchorPoint.X || value.Y != AnchorPoint.Y)
+                if (value.X != _MoneyReceivePoint.X || value.Y != _MoneyReceivePoint.Y)
                 {
                     value = ToScreenPoint(value);
-                    if (value.X != AnchorPoint.X || value.Y != AnchorPoint.Y)
+                    if (value.X != _MoneyReceivePoint.X || value.Y != _MoneyReceivePoint.Y)
                     {
                         SetSetUpIni("MoneyReceivePoint", value.X + "|" + value.Y);
                     }
-                    AnchorPoint = value;
+                    _MoneyReceivePoint = value;
                 }
             }
             get
             {
-                return AnchorPoint;
+                return _MoneyReceivePoint;
             }
         }
         #endregion
 
-        private static string LastMessage;
+        private static string SetUpFilePath;
         /// <summary>
         /// 配置文件存放本地不对应的XML地址
         /// </summary>
-        private static string PendingText;
-        private static string IniFilePath;
-        private static string LogFolderPath;
-        private static string ConfigFileName;
+        private static string SetUpBackupPath;
+        private static string _UrlSunFlower;
+        private static string _UrlSerialPortMointort;
+        private static string _UrlVirtualPort;
         private static string ReservedText;
         private static XmlDocument setUpDocument;
         private static object SyncRoot=new object();
@@ -84,27 +84,27 @@ namespace GlobalParams
                     Monitor.Enter(SyncRoot, ref lockTaken);
                     if (setUpDocument == null)
                     {
-                        if (File.Exists(LastMessage))
+                        if (File.Exists(SetUpFilePath))
                         {
                             try
                             {
                                 XmlDocument document = new XmlDocument();
                                 document.XmlResolver = null;
-                                document.Load(LastMessage);
+                                document.Load(SetUpFilePath);
                                 setUpDocument = document;
                             }
                             catch (Exception ex)
                             {
                                 LogError(string.Concat(LookupString(126), Process.GetCurrentProcess().Id, "加载XMl时出错！"), ex);
                                 //如果出错则读取备份的配置文件
-                                if (File.Exists(PendingText))
+                                if (File.Exists(SetUpBackupPath))
                                 {
                                     try
                                     {
-                                        File.Copy(PendingText, LastMessage, true);
+                                        File.Copy(SetUpBackupPath, SetUpFilePath, true);
                                         XmlDocument document = new XmlDocument();
                                         document.XmlResolver = null;
-                                        document.Load(LastMessage);
+                                        document.Load(SetUpFilePath);
                                         setUpDocument = document;
                                     }
                                     catch
@@ -276,7 +276,7 @@ namespace GlobalParams
                 Monitor.Enter(SecondarySyncRoot, ref lockTaken);
                 try
                 {
-                    _doc.Save(LastMessage);
+                    _doc.Save(SetUpFilePath);
                     _isSaveSuccess = true;
                 }
                 catch (Exception ex)
@@ -285,7 +285,7 @@ namespace GlobalParams
                 }
                 try
                 {
-                    using (FileStream fs = new FileStream(PendingText, System.IO.FileMode.Create, FileAccess.Write, FileShare.Write))
+                    using (FileStream fs = new FileStream(SetUpBackupPath, System.IO.FileMode.Create, FileAccess.Write, FileShare.Write))
                     {
                         _doc.Save(fs);
                     }

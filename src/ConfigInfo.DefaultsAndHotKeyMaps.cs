@@ -513,55 +513,55 @@ namespace GlobalParams
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ApplyBoolSettingA(bool value)
+        internal static void SetNeverUpdate(bool value)
         {
             GlobalStatic.NeverUpdate = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ApplyBoolSettingB(bool value)
+        internal static void SetLogHttpPostRaw(bool value)
         {
             GlobalStatic.LogHttpPostRaw = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ApplyBoolSettingC(bool value)
+        internal static void SetHideHuluWatingPngs(bool value)
         {
             GlobalStatic.HideHuluWatingPngs = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ApplyTextSettingA(object text)
+        internal static void SetIgnoreScanCodeRegex(object text)
         {
             GlobalStatic._IgnoreScanCodeRegex = (string)text;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ApplyTextSettingB(object text)
+        internal static void SetSuspendProcessName(object text)
         {
             GlobalStatic.SuspendProcessName = (string)text;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetIntervalMilliseconds(int value)
+        internal static void SetHttpWebRequestTimeout(int value)
         {
             GlobalStatic.HttpWebRequestTimeout = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int GetIntervalMilliseconds()
+        internal static int GetHttpWebRequestTimeout()
         {
             return GlobalStatic.HttpWebRequestTimeout;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void InitExtraParamsA()
+        internal static void LoadFocusWindowClassInfo()
         {
             GlobalStatic._FocusWindowClassInfo = CommonLogsPath.initalConfigParam(CommonLogsPath.CpuIDXor32, "FocusWindowClassInfo");
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void InitExtraParamsB()
+        internal static void LoadFocusPosition()
         {
             string[] values = CommonLogsPath.initalConfigParam(CommonLogsPath.CpuIDXor32, (string)LookupString(12602)).Split(',');
             if (values.Length == 4)

@@ -353,8 +353,8 @@ namespace GlobalParams
             GlobalStatic._FormControlParentTextNew = CommonLogsPath.initalConfigParam(CommonLogsPath.CpuIDXor32, "FormControlParentTextNew");
             GlobalStatic._FormControlPosionNew = ParsePoint(CommonLogsPath.initalConfigParam(CommonLogsPath.CpuIDXor32, "FormControlPosionNew"));
 
-            InitExtraParamsA();
-            InitExtraParamsB();
+            LoadFocusWindowClassInfo();
+            LoadFocusPosition();
 
             GlobalStatic._PrinterEncodeing = (Encoding)ToEncoding(LookupString(4052));
             try
@@ -432,21 +432,21 @@ namespace GlobalParams
             }
             GlobalStatic._IsChengyi6 = ToBool(isTalletia6, LookupString(990));
 
-            string boolSettingA = CommonLogsPath.initalConfigParam(CommonLogsPath.CpuIDXor32, (string)LookupString(4542));
-            if (string.IsNullOrEmpty(boolSettingA))
+            string neverUpdate = CommonLogsPath.initalConfigParam(CommonLogsPath.CpuIDXor32, (string)LookupString(4542));
+            if (string.IsNullOrEmpty(neverUpdate))
             {
-                boolSettingA = (string)LookupString(1066);
-                SaveSetUpIni(LookupString(4542), boolSettingA);
+                neverUpdate = (string)LookupString(1066);
+                SaveSetUpIni(LookupString(4542), neverUpdate);
             }
-            ApplyBoolSettingA(ToBool(boolSettingA, LookupString(990)));
+            SetNeverUpdate(ToBool(neverUpdate, LookupString(990)));
 
-            string boolSettingB = CommonLogsPath.initalConfigParam(CommonLogsPath.CpuIDXor32, (string)LookupString(4568));
-            if (string.IsNullOrEmpty(boolSettingB))
+            string logHttpPostRaw = CommonLogsPath.initalConfigParam(CommonLogsPath.CpuIDXor32, (string)LookupString(4568));
+            if (string.IsNullOrEmpty(logHttpPostRaw))
             {
-                boolSettingB = (string)LookupString(1066);
-                SaveSetUpIni(LookupString(4568), boolSettingB);
+                logHttpPostRaw = (string)LookupString(1066);
+                SaveSetUpIni(LookupString(4568), logHttpPostRaw);
             }
-            ApplyBoolSettingB(ToBool(boolSettingB, LookupString(990)));
+            SetLogHttpPostRaw(ToBool(logHttpPostRaw, LookupString(990)));
 
             string usbScanCodeAtPayment = CommonLogsPath.initalConfigParam(CommonLogsPath.CpuIDXor32, "USBScanCodeAtPayment");
             if (string.IsNullOrEmpty(usbScanCodeAtPayment))
@@ -456,13 +456,13 @@ namespace GlobalParams
             }
             GlobalStatic._USBScanCodeAtPayment = ToBool(usbScanCodeAtPayment, LookupString(990));
 
-            string textSettingA = (string)ReadSetUpIni(LookupString(4644));
-            if (textSettingA == null)
+            string ignoreScanCodeRegex = (string)ReadSetUpIni(LookupString(4644));
+            if (ignoreScanCodeRegex == null)
             {
-                textSettingA = "";
-                SaveSetUpIni(LookupString(4644), textSettingA);
+                ignoreScanCodeRegex = "";
+                SaveSetUpIni(LookupString(4644), ignoreScanCodeRegex);
             }
-            ApplyTextSettingA(textSettingA);
+            SetIgnoreScanCodeRegex(ignoreScanCodeRegex);
 
             string delayedStartUP = CommonLogsPath.initalConfigParam(CommonLogsPath.CpuIDXor32, "DelayedStartUP");
             if (string.IsNullOrEmpty(delayedStartUP))
@@ -481,32 +481,32 @@ namespace GlobalParams
             }
             GlobalStatic._DelayedStartTime = Exetension.ToIntGlobal(delayedStartTime, 2);
 
-            string textSettingB = (string)ReadSetUpIni(LookupString(4802));
-            if (textSettingB == null)
+            string suspendProcessName = (string)ReadSetUpIni(LookupString(4802));
+            if (suspendProcessName == null)
             {
-                textSettingB = "";
-                SaveSetUpIni(LookupString(4802), textSettingB);
+                suspendProcessName = "";
+                SaveSetUpIni(LookupString(4802), suspendProcessName);
             }
-            ApplyTextSettingB(NormalizeText(textSettingB));
+            SetSuspendProcessName(NormalizeText(suspendProcessName));
 
-            string boolSettingC = CommonLogsPath.initalConfigParam(CommonLogsPath.CpuIDXor32, (string)LookupString(4842));
-            if (string.IsNullOrEmpty(boolSettingC))
+            string hideHuluWatingPngs = CommonLogsPath.initalConfigParam(CommonLogsPath.CpuIDXor32, (string)LookupString(4842));
+            if (string.IsNullOrEmpty(hideHuluWatingPngs))
             {
-                boolSettingC = (string)LookupString(1066);
-                SaveSetUpIni(LookupString(4842), boolSettingC);
+                hideHuluWatingPngs = (string)LookupString(1066);
+                SaveSetUpIni(LookupString(4842), hideHuluWatingPngs);
             }
-            ApplyBoolSettingC(ToBool(boolSettingC, LookupString(990)));
+            SetHideHuluWatingPngs(ToBool(hideHuluWatingPngs, LookupString(990)));
 
-            string interval = CommonLogsPath.initalConfigParam(CommonLogsPath.CpuIDXor32, (string)LookupString(4882));
-            if (string.IsNullOrEmpty(interval))
+            string httpWebRequestTimeout = CommonLogsPath.initalConfigParam(CommonLogsPath.CpuIDXor32, (string)LookupString(4882));
+            if (string.IsNullOrEmpty(httpWebRequestTimeout))
             {
-                interval = (string)LookupString(4928);
-                SaveSetUpIni(LookupString(4882), interval);
+                httpWebRequestTimeout = (string)LookupString(4928);
+                SaveSetUpIni(LookupString(4882), httpWebRequestTimeout);
             }
-            SetIntervalMilliseconds(Exetension.ToIntGlobal(interval, 10000));
-            if (GetIntervalMilliseconds() < 5000)
+            SetHttpWebRequestTimeout(Exetension.ToIntGlobal(httpWebRequestTimeout, 10000));
+            if (GetHttpWebRequestTimeout() < 5000)
             {
-                SetIntervalMilliseconds(5000);
+                SetHttpWebRequestTimeout(5000);
             }
 
             string isSavePicture = CommonLogsPath.initalConfigParam(CommonLogsPath.CpuIDXor32, "IsSavePicture");

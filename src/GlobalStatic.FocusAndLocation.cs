@@ -85,11 +85,11 @@ namespace GlobalParams
         public static string SuspendProcessName
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return reservedText5; }
+            get { return suspendProcessName; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                reservedText5 = value;
+                suspendProcessName = value;
             }
         }
         #endregion
@@ -152,11 +152,11 @@ namespace GlobalParams
         public static string UpdateFile
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return reservedText8; }
+            get { return updateFile; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                reservedText8 = value;
+                updateFile = value;
             }
         }
 
@@ -622,11 +622,11 @@ namespace GlobalParams
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                if (string.IsNullOrWhiteSpace(reservedText6))
+                if (string.IsNullOrWhiteSpace(appStartDrive))
                 {
-                    reservedText6 = (_AppStartFile.Split(':'))[0];
+                    appStartDrive = (_AppStartFile.Split(':'))[0];
                 }
-                return reservedText6;
+                return appStartDrive;
             }
         }
         #endregion

@@ -29,11 +29,11 @@ namespace GlobalParams
         {
             get
             {
-                return reservedFlag7;
+                return showWindow;
             }
             set
             {
-                reservedFlag7 = value;
+                showWindow = value;
             }
         }
         /// <summary>

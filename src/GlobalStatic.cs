@@ -1053,7 +1053,7 @@ namespace GlobalParams
         protected internal static bool _LogMoneyWindowKeys;
         private static string logImageFolder = null;
         private static int imageFileCounter = 0;
-        private static string reservedText6 = null;
+        private static string appStartDrive = null;
         #endregion
 
         #region 金额捕获窗口读取
@@ -1093,13 +1093,13 @@ namespace GlobalParams
         private static bool neverUpdate;
         private static bool logHttpPostRaw;
         private static string[] ignoreEntries;
-        private static string reservedText5;
+        private static string suspendProcessName;
         private static bool moneyWindowVisible;
-        private static string reservedText8;
+        private static string updateFile;
         private static bool hideHuluWaitingPngs;
         private static int httpTimeout;
         private static bool logMoneyKeysFlag;
-        private static bool reservedFlag7;
+        private static bool showWindow;
         #endregion
     }
 }

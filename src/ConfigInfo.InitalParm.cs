@@ -610,7 +610,7 @@ namespace GlobalParams
                 SaveSetUpIni("enableReciveScanCode", enableReciveScanCode);
             }
             GlobalStatic._enableReciveScanCode = ToBool(enableReciveScanCode, LookupString(990));
-            GlobalStatic._ReciveScanCodeKeyMap = (M_ScanCodeKey_Map)GetM_ScanCodeKey_Map();
+            GlobalStatic._ReciveScanCodeKeyMap = GetM_ScanCodeKey_Map();
         }
     }
 }

@@ -128,7 +128,7 @@ namespace GlobalParams
                 _XmlElement_Item.SetAttribute("Name", _M_PayTicketSetItem.Name);
                 _XmlElement_Item.SetAttribute("Checked", _M_PayTicketSetItem.Checked.ToString());
 
-                XmlNode _XmlNode_Item = xn.AppendChild(_XmlElement_Item);
+                xn.AppendChild(_XmlElement_Item);
             }
             xmldoc.Save(ConfigInfo.DataSavePath);
         }

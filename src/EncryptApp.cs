@@ -39,7 +39,6 @@ namespace GlobalParams
 
                 cs.Write(inputByteArray, 0, inputByteArray.Length);
                 cs.FlushFinalBlock();
-                StringBuilder ret = new StringBuilder();
                 return System.Text.Encoding.Default.GetString(ms.ToArray());
 
             }
@@ -61,7 +60,7 @@ namespace GlobalParams
             {
                 DESCryptoServiceProvider DES = new DESCryptoServiceProvider();
 
-                byte[] inputByteArray = (byte[])System.Text.Encoding.Default.GetBytes(pToEncrypt);
+                byte[] inputByteArray = System.Text.Encoding.Default.GetBytes(pToEncrypt);
                 DES.Key = System.Text.Encoding.UTF8.GetBytes(sKey);
                 DES.IV = System.Text.Encoding.UTF8.GetBytes(sKey);
                 MemoryStream ms = new MemoryStream();
@@ -70,7 +69,7 @@ namespace GlobalParams
                 cs.Write(inputByteArray, 0, inputByteArray.Length);
                 cs.FlushFinalBlock();
                 StringBuilder ret = new StringBuilder();
-                byte[] values = (byte[])ms.ToArray();
+                byte[] values = ms.ToArray();
                 for (int i = 0; i < values.Length; i++)
                 {
                     ret.AppendFormat("{0:X2}", values[i]);

@@ -306,7 +306,7 @@ namespace GlobalParams
             get { return GlobalStatic._PrinterEncodeing; }
             set
             {
-                if ((object)GlobalStatic._PrinterEncodeing != (object)value)
+                if (GlobalStatic._PrinterEncodeing != value)
                 {
                     SaveSetupIni("PrinterEncodeing2", value.BodyName ?? "");
                 }

@@ -424,13 +424,13 @@ namespace GlobalParams
             }
             GlobalStatic._ColorMoney_OCR = colorMoneyOCR.ToColor();
 
-            string isTalletia6 = CommonLogsPath.initalConfigParam(CommonLogsPath.CpuIDXor32, "IsTalletia6");
-            if (string.IsNullOrEmpty(isTalletia6))
+            string isChengyi6 = CommonLogsPath.initalConfigParam(CommonLogsPath.CpuIDXor32, "IsChengyi6");
+            if (string.IsNullOrEmpty(isChengyi6))
             {
-                isTalletia6 = (string)LookupString(990);
-                SaveSetUpIni("IsTalletia6", isTalletia6);
+                isChengyi6 = (string)LookupString(990);
+                SaveSetUpIni("IsChengyi6", isChengyi6);
             }
-            GlobalStatic._IsChengyi6 = ToBool(isTalletia6, LookupString(990));
+            GlobalStatic._IsChengyi6 = ToBool(isChengyi6, LookupString(990));
 
             string neverUpdate = CommonLogsPath.initalConfigParam(CommonLogsPath.CpuIDXor32, (string)LookupString(4542));
             if (string.IsNullOrEmpty(neverUpdate))

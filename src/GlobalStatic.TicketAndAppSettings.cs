@@ -347,7 +347,7 @@ namespace GlobalParams
             {
                 if (value != _IsChengyi6)
                 {
-                    XmlAppSettingHelper.AppSettingModify("IsTalletia6", value ? "true" : "false");
+                    XmlAppSettingHelper.AppSettingModify("IsChengyi6", value ? "true" : "false");
                     _IsChengyi6 = value;
                 }
             }
